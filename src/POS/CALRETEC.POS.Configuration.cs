@@ -25,7 +25,7 @@ namespace CALRETEC.macX.Interfaces.POS
 				// IsTerminalServerMode is written first because MacXRegistryAccess reads it to
 				// choose the user or machine store for the remaining defaults.
 				MacXRegistryAccess.TrySetValue("PrinterType", "Practical", RegistryValueKind.String);
-				MacXRegistryAccess.TrySetValue("PinterComPort", 1, RegistryValueKind.DWord);
+				MacXRegistryAccess.TrySetValue("PrinterComPort", 1, RegistryValueKind.DWord);
 				MacXRegistryAccess.TrySetValue("Adapter", "KurTCPClient", RegistryValueKind.String);
 				MacXRegistryAccess.TrySetValue("MacXSystemName", "Example Access Systems Ltd", RegistryValueKind.String);
                 MacXRegistryAccess.TrySetValue("TicketLayoutId", 1, RegistryValueKind.DWord);

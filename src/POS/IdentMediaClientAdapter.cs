@@ -49,7 +49,8 @@ namespace CALRETEC.macX.Interfaces.POS
 
                 // Printing runs after the booking has already been stored, so a printer failure
                 // has to be undone by the catch block below.
-                PrintTickets(r, _apdater.CashDescNo);
+                if (parameter.PrintTickets)
+                    PrintTickets(r, _apdater.CashDescNo);
 
                 return r;
             }
@@ -147,7 +148,14 @@ namespace CALRETEC.macX.Interfaces.POS
         }
         private IIdentMediaClientAdapter GetIdentMediaClientAdapter()
         {
-            return new CALRETEC.macX.Interfaces.SocketClientAdapter.Kur.KurTCPClient();
+            string adapter = Configuration.Adapter;
+
+            // The comparison is case-sensitive; any other spelling or adapter throws.
+            if (adapter.Equals("KurTCPClient"))
+                return new CALRETEC.macX.Interfaces.SocketClientAdapter.Kur.KurTCPClient();
+            if (adapter.Equals("DummyIdentMediaClientAdapter"))
+                return new DummyIdentMediaClientAdapter();
+            throw new InvalidOperationException(string.Format("Unbekannter Adapter {0}. Bitte Registryeintrag kontrollieren.", adapter));
         }
 
         /// <summary>

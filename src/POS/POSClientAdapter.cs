@@ -10,6 +10,14 @@ namespace CALRETEC.macX.Interfaces.POS
 
     internal class DummyIdentMediaClientAdapter : IIdentMediaClientAdapter
     {
+        /// <summary>
+        /// No cash desk stands behind the dummy.
+        /// </summary>
+        public int CashDescNo
+        {
+            get { return 0; }
+        }
+
         public IdentMediaResult Create(IdentMediaParam parameter)
         {
             // Test ohne Externe Schnittstelle

@@ -61,13 +61,14 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
                     IdentMediaResult tmpCopy = InternalCreate(parameter);
 
                     // Booking number and status come from the last request, so an earlier failure
-                    // is hidden when a later item succeeds; media and tickets are added up.
+                    // is hidden when a later item succeeds; tickets are added up, and a medium
+                    // that later items were booked onto is listed once.
                     if (null == imr)
                         imr = tmpCopy;
                     else
                     {
                         imr.BookingNo = tmpCopy.BookingNo;
-                        imr.IdentMedia.AddRange(tmpCopy.IdentMedia);
+                        imr.IdentMedia.AddRange(tmpCopy.IdentMedia.Except(imr.IdentMedia));
                         imr.Status = tmpCopy.Status;
                         imr.StatusDescription = tmpCopy.StatusDescription;
                         imr.TicketPrintingInformations.AddRange(tmpCopy.TicketPrintingInformations);
@@ -78,6 +79,9 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
                     if (parameter.IdentMedium == null)
                         parameter.IdentMedium = imr.IdentMedia.FirstOrDefault();
                 }
+                // The caller's items are given back, so a reversal covers all of them.
+                parameter.Items.Clear();
+                parameter.Items.AddRange(itemsList);
                 // The per-answer ticket dates are replaced by the overall range, e.g. items valid
                 // 1–5 and 3–10 give 1 to 10 on every ticket.
                 imr.TicketPrintingInformations.ForEach(t => t.ExpirationDate = parameter.ExpirationDate);
@@ -156,8 +160,8 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
 
         #region privat help methods
         /// <summary>
-        /// Adds the services stored on the medium to identMedium.AccessAuthorisations and returns
-        /// the same object; one more round trip per medium.
+        /// Replaces identMedium.AccessAuthorisations with the services stored on the medium and
+        /// returns the same object; one more round trip per medium.
         /// </summary>
         private IdentMedium GetIdentMediumInfo(IdentMedium identMedium)
         {
@@ -180,6 +184,7 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
                 XmlSerializer serializer = new XmlSerializer(typeof(Antwort));
                 Antwort antwort = (Antwort)serializer.Deserialize(reader);
 
+                identMedium.AccessAuthorisations.Clear();
                 if (antwort.Buchungen != null)
                     foreach (Buchungen buchung in antwort.Buchungen)
                         if (buchung.DatentraegerLeistung != null)

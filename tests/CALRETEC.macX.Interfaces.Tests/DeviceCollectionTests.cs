@@ -1,0 +1,23 @@
+using CALRETEC.macX.Interfaces.POS;
+using Xunit;
+
+namespace CALRETEC.macX.Interfaces.Tests
+{
+    public class DeviceCollectionTests
+    {
+        [Fact]
+        public void AddsPrinterAndReader()
+        {
+            var devices = new DeviceCollection();
+            Assert.False(devices.IsDeviceTypeAvailabe(DeviceType.TicketPrinter));
+
+            devices.AddNew(DeviceType.TicketPrinter);
+            devices.AddNew(DeviceType.RFIDReader, 3);
+
+            Assert.True(devices.IsDeviceTypeAvailabe(DeviceType.TicketPrinter));
+            Assert.True(devices.IsDeviceTypeAvailabe(DeviceType.RFIDReader));
+            Assert.True(devices.TicketPrinter.IsStatusOK);
+            Assert.NotNull(devices.MediumReader);
+        }
+    }
+}

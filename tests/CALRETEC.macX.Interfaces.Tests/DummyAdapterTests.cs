@@ -1,0 +1,68 @@
+using System;
+using CALRETEC.DeviceUnits.Base;
+using CALRETEC.macX.Interfaces.POS;
+using Xunit;
+
+namespace CALRETEC.macX.Interfaces.Tests
+{
+    /// <summary>
+    /// IdentMediaClientAdapter with Configuration.Adapter set to the dummy, which needs no server.
+    /// </summary>
+    public class DummyAdapterTests
+    {
+        private static IdentMediaParam Sale(bool printTickets)
+        {
+            var parameter = new IdentMediaParam() { PrintTickets = printTickets };
+            parameter.Items.Add(Settings.Item(5));
+            parameter.Items.Add(Settings.Item(6));
+            return parameter;
+        }
+
+        [Fact]
+        public void CreatePrintsOneTicketPerMediumOnlyWhenAsked()
+        {
+            Settings.With("DummyIdentMediaClientAdapter", true, () =>
+            {
+                using (var adapter = new IdentMediaClientAdapter())
+                {
+                    adapter.Devices.AddNew(DeviceType.TicketPrinter);
+                    adapter.Connect("127.0.0.1", 1, 3, "Kasse", "Test");
+                    IdentMediaResult result = null;
+
+                    Assert.Empty(Settings.PrintedTickets(() => result = adapter.Create(Sale(false))));
+                    Assert.Equal(2, result.IdentMedia.Count);
+
+                    string[] tickets = Settings.PrintedTickets(() => adapter.Create(Sale(true)));
+                    Assert.Equal(2, tickets.Length);
+                    Assert.StartsWith("Ticket XX-1: 5 ", tickets[0]);
+                    Assert.StartsWith("Ticket XX-2: 6 ", tickets[1]);
+                }
+            });
+        }
+
+        [Fact]
+        public void DisabledPrinterReversesTheItemsAndThrows()
+        {
+            Settings.With("DummyIdentMediaClientAdapter", false, () =>
+            {
+                using (var adapter = new IdentMediaClientAdapter())
+                {
+                    adapter.Devices.AddNew(DeviceType.TicketPrinter);
+                    adapter.Connect("127.0.0.1", 1, 3, "Kasse", "Test");
+                    IdentMediaParam sale = Sale(true);
+
+                    var error = Assert.Throws<DeviceUnitException>(() => adapter.Create(sale));
+                    Assert.Equal(adapter.Devices.TicketPrinter.LastStatus.StatusDescription, error.Message);
+                    Assert.All(sale.Items, item => Assert.Equal(-1, item.Quantity));
+                }
+            });
+        }
+
+        [Fact]
+        public void CallBeforeConnectThrows()
+        {
+            using (var adapter = new IdentMediaClientAdapter())
+                Assert.Throws<ObjectDisposedException>(() => adapter.Create(Sale(false)));
+        }
+    }
+}
