@@ -415,6 +415,7 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
                             {
                                 Id = (int)t.Auftragsposition_PK,
                                 ExpirationDate = t.Verfallsdatum,
+                                StartDate = parameter.StartDate,
                                 FirstTicketNumber = (int)t.ErsteKartennummer,
                                 ProductNumber = (int)t.Artikelnummer,
                                 Quantity = (int)t.Anzahl,
