@@ -23,10 +23,8 @@ namespace CALRETEC.macX.Interfaces.Tests
         {
             Settings.With("DummyIdentMediaClientAdapter", true, () =>
             {
-                using (var adapter = new IdentMediaClientAdapter())
+                using (IdentMediaClientAdapter adapter = Settings.Connected(1))
                 {
-                    adapter.Devices.AddNew(DeviceType.TicketPrinter);
-                    adapter.Connect("127.0.0.1", 1, 3, "Kasse", "Test");
                     IdentMediaResult result = null;
 
                     Assert.Empty(Settings.PrintedTickets(() => result = adapter.Create(Sale(false))));
@@ -45,10 +43,8 @@ namespace CALRETEC.macX.Interfaces.Tests
         {
             Settings.With("DummyIdentMediaClientAdapter", false, () =>
             {
-                using (var adapter = new IdentMediaClientAdapter())
+                using (IdentMediaClientAdapter adapter = Settings.Connected(1))
                 {
-                    adapter.Devices.AddNew(DeviceType.TicketPrinter);
-                    adapter.Connect("127.0.0.1", 1, 3, "Kasse", "Test");
                     IdentMediaParam sale = Sale(true);
 
                     var error = Assert.Throws<DeviceUnitException>(() => adapter.Create(sale));

@@ -14,14 +14,13 @@ namespace CALRETEC.macX.Interfaces.Tests
     public class ServerJobsTests : IDisposable
     {
         private readonly Server _server = new Server(0, "07");
-        private readonly IdentMediaClientAdapter _adapter = new IdentMediaClientAdapter();
+        private readonly IdentMediaClientAdapter _adapter;
         private readonly Customer _guest = new Customer() { CustomerId = 4711, FirstName = "Max", LastName = "Kurgast", Title = Title.Herr, Birthday = new DateTime(1960, 5, 1) };
 
         public ServerJobsTests()
         {
             _server.Start();
-            _adapter.Devices.AddNew(DeviceType.TicketPrinter);
-            _adapter.Connect("127.0.0.1", _server.Port, 3, "Kasse", "Test");
+            _adapter = Settings.Connected(_server.Port);
         }
 
         public void Dispose()
@@ -98,21 +97,12 @@ namespace CALRETEC.macX.Interfaces.Tests
         {
             IdentMediaParam registration = Param(Settings.Item(8), Settings.Item(9));
             registration.Customer = _guest;
-            bool enabled = Configuration.PrinterEnabled;
-            Configuration.PrinterEnabled = false;
-            var adapter = new IdentMediaClientAdapter();
-            try
-            {
-                adapter.Devices.AddNew(DeviceType.TicketPrinter);
-                adapter.Connect("127.0.0.1", _server.Port, 3, "Kasse", "Test");
 
-                Assert.Throws<DeviceUnitException>(() => adapter.Create(registration));
-            }
-            finally
+            Settings.With("KurTCPClient", false, () =>
             {
-                Configuration.PrinterEnabled = enabled;
-                adapter.Dispose();
-            }
+                using (IdentMediaClientAdapter adapter = Settings.Connected(_server.Port))
+                    Assert.Throws<DeviceUnitException>(() => adapter.Create(registration));
+            });
 
             Assert.Equal(new[] { -1, -1 }, registration.Items.Select(i => i.Quantity));
             Assert.Empty(registration.IdentMedium.AccessAuthorisations);

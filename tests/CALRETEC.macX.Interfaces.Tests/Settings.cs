@@ -32,6 +32,17 @@ namespace CALRETEC.macX.Interfaces.Tests
         }
 
         /// <summary>
+        /// An adapter with the ticket printer added, connected to the port on this machine.
+        /// </summary>
+        public static IdentMediaClientAdapter Connected(int port)
+        {
+            var adapter = new IdentMediaClientAdapter();
+            adapter.Devices.AddNew(DeviceType.TicketPrinter);
+            adapter.Connect("127.0.0.1", port, 3, "Kasse", "Test");
+            return adapter;
+        }
+
+        /// <summary>
         /// The tickets that the printer stand-in wrote while the action ran.
         /// </summary>
         public static string[] PrintedTickets(Action action)
