@@ -374,11 +374,13 @@ namespace AccessServer
 
         /// <summary>
         /// Removes |Anzahl| services of each product from the chip's card, or without a chip from
-        /// the guest's services on any card.
+        /// the guest's services on any card; without a chip and a guest (a cash sale) the newest
+        /// go first, so the sale just made is undone.
         /// </summary>
         private Buchungen Reverse(Kurgast guest)
         {
             Card chipCard = OptionalCard(guest.Chip);
+            bool newestFirst = chipCard == null && guest.Patientennummer == 0;
             var reversals = new List<Stornierung>();
             foreach (Leistung l in Services(guest))
             {
@@ -386,6 +388,7 @@ namespace AccessServer
                     .Where(c => chipCard == null || c == chipCard)
                     .SelectMany(c => c.Services.Where(s => chipCard != null || s.Patient == guest.Patientennummer).Select(s => new { Card = c, Service = s }))
                     .Where(x => x.Service.ProductNo == l.Artikelnummer)
+                    .OrderByDescending(x => newestFirst ? x.Service.Key : 0)
                     .Take((int)Math.Abs(l.Anzahl))
                     .ToList();
                 foreach (var x in found)

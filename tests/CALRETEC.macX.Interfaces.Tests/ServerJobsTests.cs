@@ -93,17 +93,26 @@ namespace CALRETEC.macX.Interfaces.Tests
         }
 
         [Fact]
-        public void DisabledPrinterReversesThePatientRegistration()
+        public void DisabledPrinterReversesTheSale()
         {
+            IdentMedium earlier = Sell(Settings.Item(5));
+            IdentMediaParam sale = Param(Settings.Item(5), Settings.Item(6));
+            sale.CreateIdentMediumPerItem = true;
             IdentMediaParam registration = Param(Settings.Item(8), Settings.Item(9));
             registration.Customer = _guest;
 
             Settings.With("KurTCPClient", false, () =>
             {
                 using (IdentMediaClientAdapter adapter = Settings.Connected(_server.Port))
+                {
+                    Assert.Equal("Drucker deaktiviert", Assert.Throws<DeviceUnitException>(() => adapter.Create(sale)).Message);
                     Assert.Throws<DeviceUnitException>(() => adapter.Create(registration));
+                }
             });
 
+            Assert.False(_server.PresentCard((ulong)earlier.UserNo + 1, "Eingang"));
+            Assert.False(_server.PresentCard((ulong)earlier.UserNo + 2, "Eingang"));
+            Assert.True(_server.PresentCard((ulong)earlier.UserNo, "Eingang"));
             Assert.Equal(new[] { -1, -1 }, registration.Items.Select(i => i.Quantity));
             Assert.Empty(registration.IdentMedium.AccessAuthorisations);
             Assert.False(_server.PresentCard((ulong)registration.IdentMedium.UserNo, "Eingang"));

@@ -318,19 +318,22 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
         #endregion
 
         /// <summary>
-        /// Requires parameter.Customer; Reverse calls this too, so reversing without a customer
-        /// throws.
+        /// The guest's own fields are filled only when a customer is given; Reverse calls this for
+        /// a sale without one too.
         /// </summary>
         private Kurgast GetKurgast(IdentMediaParam parameter)
         {
             Kurgast kurgast = new Kurgast();
-            kurgast.Anrede = (uint)parameter.Customer.Title;
             if (!(null == parameter.IdentMedium))
                 kurgast.Chip = GetChip(parameter.IdentMedium);
-            kurgast.Geburtsdatum = parameter.Customer.Birthday;
-            kurgast.Patientennummer = parameter.Customer.CustomerId;
-            kurgast.Vorname = parameter.Customer.FirstName;
-            kurgast.Name = parameter.Customer.LastName;
+            if (parameter.Customer != null)
+            {
+                kurgast.Anrede = (uint)parameter.Customer.Title;
+                kurgast.Geburtsdatum = parameter.Customer.Birthday;
+                kurgast.Patientennummer = parameter.Customer.CustomerId;
+                kurgast.Vorname = parameter.Customer.FirstName;
+                kurgast.Name = parameter.Customer.LastName;
+            }
             if (parameter.Items.Any())
                 kurgast.Rezept = GetRezept(parameter);
             return kurgast;
@@ -347,7 +350,8 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
             // data.
             rezepte[0].Kurbeginn = DateTime.Now;
             rezepte[0].Kurende = rezepte[0].Kurbeginn.AddYears(10);
-            rezepte[0].Rezeptnummer = parameter.Customer.CustomerId;
+            if (parameter.Customer != null)
+                rezepte[0].Rezeptnummer = parameter.Customer.CustomerId;
 
             // unused parameters:
             rezepte[0].Krankenkassenname = String.Empty;
