@@ -384,13 +384,13 @@ namespace AccessServer
             var reversals = new List<Stornierung>();
             foreach (Leistung l in Services(guest))
             {
-                var found = _cards.Values
+                var matching = _cards.Values
                     .Where(c => chipCard == null || c == chipCard)
                     .SelectMany(c => c.Services.Where(s => chipCard != null || s.Patient == guest.Patientennummer).Select(s => new { Card = c, Service = s }))
-                    .Where(x => x.Service.ProductNo == l.Artikelnummer)
-                    .OrderByDescending(x => newestFirst ? x.Service.Key : 0)
-                    .Take((int)Math.Abs(l.Anzahl))
-                    .ToList();
+                    .Where(x => x.Service.ProductNo == l.Artikelnummer);
+                if (newestFirst)
+                    matching = matching.OrderByDescending(x => x.Service.Key);
+                var found = matching.Take((int)Math.Abs(l.Anzahl)).ToList();
                 foreach (var x in found)
                 {
                     x.Card.Services.Remove(x.Service);
