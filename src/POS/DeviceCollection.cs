@@ -138,7 +138,7 @@ namespace CALRETEC.macX.Interfaces.POS
             // The reader is registered before Initialize, so it stays in the collection if
             // initialization throws.
             _devices.Add(DeviceUnitType.Arygon_Mifare_Reader, reader);
-            reader.Enabled = true;
+            reader.Enabled = Configuration.ReaderEnabled;
             reader.Initialize();
             return reader;
         }

@@ -13,9 +13,9 @@ namespace CALRETEC.macX.Interfaces.POS
     /// </summary>
     public class IdentMediaClientAdapter : BaseIdentMediaClientAdapter, IDisposable
     {
-        public IdentMediaClientAdapter()
+        static IdentMediaClientAdapter()
         {
-            // Each instance adds another trace listener to the process-wide collection, and
+            // The trace listener is added once per process, however many adapters are made, and
             // AutoFlush writes every trace line straight away.
             System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener("AppError.log"));
             System.Diagnostics.Trace.AutoFlush = true;
@@ -60,12 +60,20 @@ namespace CALRETEC.macX.Interfaces.POS
                 // without tickets; negated quantities are sent to Reverse to cancel them.
                 foreach (IdentMediaItemDescription item in parameter.Items)
                 {
-                    // The caller's items are changed in place, so after this failure they hold
-                    // negated quantities (3 becomes -3).
+                    // The caller's items are changed in place (3 becomes -3) and set back below,
+                    // so a retry with the same parameter books the same quantities.
                     item.Quantity = item.Quantity * -1;
                 }
                 // If Reverse throws, that exception goes up and the print error is never thrown.
-                Reverse(parameter);
+                try
+                {
+                    Reverse(parameter);
+                }
+                finally
+                {
+                    foreach (IdentMediaItemDescription item in parameter.Items)
+                        item.Quantity = item.Quantity * -1;
+                }
                 throw ExceptionHelper.HandleException(ex);                               
             }
             catch (Exception ex)
@@ -133,7 +141,10 @@ namespace CALRETEC.macX.Interfaces.POS
         {
             try
             {
-                // A new client replaces any earlier one without closing it.
+                // A new client replaces any earlier one, which is closed first.
+                var earlier = _apdater as ISocketClientAdapter;
+                if (earlier != null)
+                    earlier.Dispose();
                 _apdater = this.GetIdentMediaClientAdapter();
                 var sca = _apdater as ISocketClientAdapter;
                 // Connect is only forwarded when the client is a socket adapter; otherwise it is

@@ -29,7 +29,7 @@ namespace CALRETEC.macX.Interfaces.POS
             result.StatusDescription = "Alles ok.";
 
             // With a given medium, each item adds one authorisation, Id counting from 1, to a copy
-            // of that medium; no tickets are produced.
+            // of that medium, which is listed once; no tickets are produced.
             if (parameter.IdentMedium != null)
             {
                 // Update von {UserNr. oder SystemSign}
@@ -50,8 +50,8 @@ namespace CALRETEC.macX.Interfaces.POS
                             ProductNo = item.ProductNumber,
                             Name = string.Format("Productname of ({0})", item.ProductNumber)
                         });
-                    result.IdentMedia.Add(identMedium);
                 }
+                result.IdentMedia.Add(identMedium);
             }
             else
             {

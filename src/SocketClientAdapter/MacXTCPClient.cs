@@ -62,8 +62,8 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter
         public bool IsConnected { get { return TryIsConnected(); } }
 
         /// <summary>
-        /// Sends the message and returns only what a single Receive call delivers, at most 65535
-        /// bytes; an answer that arrives in several TCP segments or is longer is cut short.
+        /// Sends the message and receives until the answer is one whole XML document, however many
+        /// TCP segments it arrives in.
         /// </summary>
         public string SendXmlMessage(string message)
         {
@@ -76,17 +76,26 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter
                     throw new TCPClientException("Socket not connected!");
 
                 byte[] msg = Encoding.UTF8.GetBytes(message);
-                _socket.Send(msg);
 
                 byte[] recbuffer = new byte[65535];
                 int recbytesize = 0;
 
                 try
                 {
-                    // Blocks until data arrives or the receive timeout set in GetSocket runs out
-                    // (60000 ms by default).
-                    recbytesize = _socket.Receive(recbuffer);
-                    return Encoding.UTF8.GetString(recbuffer, 0, recbytesize);
+                    _socket.Send(msg);
+                    // Each Receive blocks until data arrives or the receive timeout set in GetSocket
+                    // runs out (60000 ms by default).
+                    var answer = new MemoryStream();
+                    string xml;
+                    do
+                    {
+                        recbytesize = _socket.Receive(recbuffer);
+                        if (recbytesize == 0)
+                            throw new TCPClientException("Connection closed by server!");
+                        answer.Write(recbuffer, 0, recbytesize);
+                        xml = Encoding.UTF8.GetString(answer.ToArray());
+                    } while (!IsWholeXml(xml));
+                    return xml;
                 }
                 catch (SocketException se)
                 {
@@ -110,6 +119,23 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter
                 string s = (sw.ToString());
                 Console.WriteLine(s);
                 return s;
+            }
+        }
+
+        /// <summary>
+        /// True once the text parses as one whole XML document.
+        /// </summary>
+        private static bool IsWholeXml(string xml)
+        {
+            try
+            {
+                using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
+                    while (reader.Read()) { }
+                return true;
+            }
+            catch (XmlException)
+            {
+                return false;
             }
         }
 
@@ -154,9 +180,8 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter
                         Console.WriteLine("Disconnected: error code {0}!",
                                           e.NativeErrorCode);
                     }
-                    // A send that would block also counts as not connected here, even though the
-                    // socket is still open.
-                    return false;
+                    // A send that would block still counts as connected: the socket is open.
+                    return e.NativeErrorCode.Equals(10035);
                 }
                 finally
                 {
@@ -168,13 +193,15 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter
         }
 
         /// <summary>
-        /// Reuses an existing socket object; the server must be an IPv4 address literal, since
+        /// Closes any earlier socket and connects a new one, since a closed or dropped socket
+        /// cannot connect again; the server must be an IPv4 address literal, since
         /// IPAddress.Parse does no name lookup.
         /// </summary>
         private Socket GetSocket()
         {
-            if (null == _socket)
-                _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            if (null != _socket)
+                _socket.Close();
+            _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             _socket.ReceiveTimeout = _receiveTimeout;
 
             IPEndPoint remoteEndPoint = new IPEndPoint(IPAddress.Parse(_server), _port);

@@ -1,3 +1,4 @@
+using CALRETEC.DeviceUnits.Base;
 using CALRETEC.macX.Interfaces.POS;
 using Xunit;
 
@@ -12,12 +13,21 @@ namespace CALRETEC.macX.Interfaces.Tests
             Assert.False(devices.IsDeviceTypeAvailabe(DeviceType.TicketPrinter));
 
             devices.AddNew(DeviceType.TicketPrinter);
-            devices.AddNew(DeviceType.RFIDReader, 3);
+            bool readerEnabled = Configuration.ReaderEnabled;
+            Configuration.ReaderEnabled = false;
+            try
+            {
+                devices.AddNew(DeviceType.RFIDReader, 3);
+            }
+            finally
+            {
+                Configuration.ReaderEnabled = readerEnabled;
+            }
 
             Assert.True(devices.IsDeviceTypeAvailabe(DeviceType.TicketPrinter));
             Assert.True(devices.IsDeviceTypeAvailabe(DeviceType.RFIDReader));
             Assert.True(devices.TicketPrinter.IsStatusOK);
-            Assert.NotNull(devices.MediumReader);
+            Assert.False(((DeviceUnit)devices.MediumReader).Enabled);
         }
     }
 }

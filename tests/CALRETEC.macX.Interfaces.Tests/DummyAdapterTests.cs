@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Linq;
 using CALRETEC.DeviceUnits.Base;
 using CALRETEC.macX.Interfaces.POS;
 using Xunit;
@@ -34,6 +36,10 @@ namespace CALRETEC.macX.Interfaces.Tests
                     Assert.Equal(2, tickets.Length);
                     Assert.StartsWith("Ticket XX-1: 5 ", tickets[0]);
                     Assert.StartsWith("Ticket XX-2: 6 ", tickets[1]);
+
+                    IdentMediaParam booking = Sale(false);
+                    booking.IdentMedium = new IdentMedium() { UserNo = 7 };
+                    Assert.Equal(2, adapter.Create(booking).IdentMedia.Single().AccessAuthorisations.Count);
                 }
             });
         }
@@ -49,9 +55,18 @@ namespace CALRETEC.macX.Interfaces.Tests
 
                     var error = Assert.Throws<DeviceUnitException>(() => adapter.Create(sale));
                     Assert.Equal(adapter.Devices.TicketPrinter.LastStatus.StatusDescription, error.Message);
-                    Assert.All(sale.Items, item => Assert.Equal(-1, item.Quantity));
+                    Assert.All(sale.Items, item => Assert.Equal(1, item.Quantity));
                 }
             });
+        }
+
+        [Fact]
+        public void AdaptersShareOneTraceListener()
+        {
+            new IdentMediaClientAdapter().Dispose();
+            int listeners = Trace.Listeners.Count;
+            new IdentMediaClientAdapter().Dispose();
+            Assert.Equal(listeners, Trace.Listeners.Count);
         }
 
         [Fact]

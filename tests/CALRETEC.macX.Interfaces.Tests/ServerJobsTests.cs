@@ -3,6 +3,7 @@ using System.Linq;
 using AccessServer;
 using CALRETEC.DeviceUnits.Base;
 using CALRETEC.macX.Interfaces.POS;
+using CALRETEC.macX.Interfaces.SocketClientAdapter.Kur;
 using Xunit;
 
 namespace CALRETEC.macX.Interfaces.Tests
@@ -113,7 +114,7 @@ namespace CALRETEC.macX.Interfaces.Tests
             Assert.False(_server.PresentCard((ulong)earlier.UserNo + 1, "Eingang"));
             Assert.False(_server.PresentCard((ulong)earlier.UserNo + 2, "Eingang"));
             Assert.True(_server.PresentCard((ulong)earlier.UserNo, "Eingang"));
-            Assert.Equal(new[] { -1, -1 }, registration.Items.Select(i => i.Quantity));
+            Assert.Equal(new[] { 1, 1 }, registration.Items.Select(i => i.Quantity));
             Assert.Empty(registration.IdentMedium.AccessAuthorisations);
             Assert.False(_server.PresentCard((ulong)registration.IdentMedium.UserNo, "Eingang"));
         }
@@ -210,6 +211,19 @@ namespace CALRETEC.macX.Interfaces.Tests
 
             Assert.Equal(104, result.Status);
             Assert.Equal("Die Veranstaltung ist nicht bekannt.", result.StatusDescription);
+        }
+
+        [Fact]
+        public void ClientConnectsAgainAfterClose()
+        {
+            using (var client = new KurTCPClient())
+            {
+                client.Connect("127.0.0.1", _server.Port, 3, "Kasse", "Test");
+                client.Close();
+                client.Connect("127.0.0.1", _server.Port, 3, "Kasse", "Test");
+
+                Assert.Equal(104, client.ChangeValidationPeriod(new ChangeValidationPeriodParam() { EventId = "Unbekannt" }).Status);
+            }
         }
     }
 }

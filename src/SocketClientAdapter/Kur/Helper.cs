@@ -43,13 +43,12 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
 		}
 
 		/// <summary>
-		/// Positions count from 0 in list order, so three items give 0, 1 and 2; numbering happens
-		/// as the result is enumerated.
+		/// Positions count from 0 in list order, so three items give 0, 1 and 2, however often the
+		/// result is enumerated.
 		/// </summary>
 		public static IEnumerable<Leistung> ToLeistung(this IEnumerable<IdentMediaItemDescription> list)
 		{
-			var idx = 0;
-			return list.Select(l => l.ToLeistung(idx++));
+			return list.Select((l, idx) => l.ToLeistung(idx));
 		}
 	}
 }

@@ -60,17 +60,20 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
 
                     IdentMediaResult tmpCopy = InternalCreate(parameter);
 
-                    // Booking number and status come from the last request, so an earlier failure
-                    // is hidden when a later item succeeds; tickets are added up, and a medium
-                    // that later items were booked onto is listed once.
+                    // The booking number comes from the last request and the status from the
+                    // first that failed, so a later success does not hide it; tickets are added
+                    // up, and a medium that later items were booked onto is listed once.
                     if (null == imr)
                         imr = tmpCopy;
                     else
                     {
                         imr.BookingNo = tmpCopy.BookingNo;
                         imr.IdentMedia.AddRange(tmpCopy.IdentMedia.Except(imr.IdentMedia));
-                        imr.Status = tmpCopy.Status;
-                        imr.StatusDescription = tmpCopy.StatusDescription;
+                        if (imr.Status == 0)
+                        {
+                            imr.Status = tmpCopy.Status;
+                            imr.StatusDescription = tmpCopy.StatusDescription;
+                        }
                         imr.TicketPrintingInformations.AddRange(tmpCopy.TicketPrintingInformations);
                     }
 
