@@ -93,7 +93,7 @@ namespace CALRETEC.macX.Interfaces.POS
         {
             var infos = LoadTicketLayoutInfos();
 
-            var devicesUnit = new PracticalPrinter(
+            var printer = new PracticalPrinter(
                 new DeviceUnitInfo(DeviceUnitType.Practical_Printer)
                 {
                     Enabled = true,
@@ -109,14 +109,14 @@ namespace CALRETEC.macX.Interfaces.POS
                 }, infos);
             // The registry switch replaces the Enabled flag from the unit info and is applied
             // before Initialize.
-            devicesUnit.Enabled = Configuration.PrinterEnabled;
-            devicesUnit.Initialize();
+            printer.Enabled = Configuration.PrinterEnabled;
+            printer.Initialize();
 
             // Registered only after Initialize returns, so a printer whose initialization throws
             // is not kept.
-            _devices.Add(DeviceUnitType.Practical_Printer, devicesUnit);
+            _devices.Add(DeviceUnitType.Practical_Printer, printer);
 
-            return devicesUnit;
+            return printer;
         }
 
         private ArygonMifareReader CreateArygonMifareReader(int comPort)

@@ -20,7 +20,7 @@ namespace CALRETEC.macX.Interfaces.POS
             System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener("AppError.log"));
             System.Diagnostics.Trace.AutoFlush = true;
         }
-        private IIdentMediaClientAdapter _apdater = null;
+        private IIdentMediaClientAdapter _adapter = null;
 
         private bool _disposed = false;
 
@@ -31,9 +31,9 @@ namespace CALRETEC.macX.Interfaces.POS
         {
             get
             {
-                // Before Connect _apdater is null, so reading this throws NullReferenceException
+                // Before Connect _adapter is null, so reading this throws NullReferenceException
                 // instead of ObjectDisposedException.
-                return _apdater.CashDescNo;
+                return _adapter.CashDescNo;
             }
         }
 
@@ -42,15 +42,15 @@ namespace CALRETEC.macX.Interfaces.POS
             IdentMediaResult r = null;
             try
             {
-                // _apdater is null until Connect runs, so calling before Connect also ends up
+                // _adapter is null until Connect runs, so calling before Connect also ends up
                 // here.
-                if (_apdater == null) throw new ObjectDisposedException("IdentMediaClientAdapter");
-                r = _apdater.Create(parameter);
+                if (_adapter == null) throw new ObjectDisposedException("IdentMediaClientAdapter");
+                r = _adapter.Create(parameter);
 
                 // Printing runs after the booking has already been stored, so a printer failure
                 // has to be undone by the catch block below.
                 if (parameter.PrintTickets)
-                    PrintTickets(r, _apdater.CashDescNo);
+                    PrintTickets(r, _adapter.CashDescNo);
 
                 return r;
             }
@@ -86,8 +86,8 @@ namespace CALRETEC.macX.Interfaces.POS
         {
             try
             {
-                if (_apdater == null) throw new ObjectDisposedException("IdentMediaClientAdapter");
-                return _apdater.Renew(parameter);
+                if (_adapter == null) throw new ObjectDisposedException("IdentMediaClientAdapter");
+                return _adapter.Renew(parameter);
             }
             catch (Exception ex)
             {
@@ -99,8 +99,8 @@ namespace CALRETEC.macX.Interfaces.POS
         {
             try
             {
-                if (_apdater == null) throw new ObjectDisposedException("IdentMediaClientAdapter");
-                return _apdater.Reverse(parameter);
+                if (_adapter == null) throw new ObjectDisposedException("IdentMediaClientAdapter");
+                return _adapter.Reverse(parameter);
             }
             catch (Exception ex)
             {
@@ -112,8 +112,8 @@ namespace CALRETEC.macX.Interfaces.POS
         {
             try
             {
-                if (_apdater == null) throw new ObjectDisposedException("IdentMediaClientAdapter");
-                return _apdater.GetUsages(query);
+                if (_adapter == null) throw new ObjectDisposedException("IdentMediaClientAdapter");
+                return _adapter.GetUsages(query);
             }
             catch (Exception ex)
             {
@@ -125,8 +125,8 @@ namespace CALRETEC.macX.Interfaces.POS
         {
             try
             {
-                if (_apdater == null) throw new ObjectDisposedException("IdentMediaClientAdapter");
-                return _apdater.ChangeValidationPeriod(param);
+                if (_adapter == null) throw new ObjectDisposedException("IdentMediaClientAdapter");
+                return _adapter.ChangeValidationPeriod(param);
             }
             catch (Exception ex)
             {
@@ -142,15 +142,15 @@ namespace CALRETEC.macX.Interfaces.POS
             try
             {
                 // A new client replaces any earlier one, which is closed first.
-                var earlier = _apdater as ISocketClientAdapter;
+                var earlier = _adapter as ISocketClientAdapter;
                 if (earlier != null)
                     earlier.Dispose();
-                _apdater = this.GetIdentMediaClientAdapter();
-                var sca = _apdater as ISocketClientAdapter;
+                _adapter = this.GetIdentMediaClientAdapter();
+                var sca = _adapter as ISocketClientAdapter;
                 // Connect is only forwarded when the client is a socket adapter; otherwise it is
                 // never called.
                 if(sca != null)
-                    sca .Connect(server, port, cashDeskNo, sourceId, systemId);
+                    sca.Connect(server, port, cashDeskNo, sourceId, systemId);
             }
             catch (Exception ex)
             {
@@ -170,13 +170,13 @@ namespace CALRETEC.macX.Interfaces.POS
         }
 
         /// <summary>
-        /// Close leaves _apdater set, so later calls still go to the closed client.
+        /// Close leaves _adapter set, so later calls still go to the closed client.
         /// </summary>
         public void Close()
         {
-            if (_apdater != null)
+            if (_adapter != null)
             {
-                var sca = _apdater as ISocketClientAdapter;
+                var sca = _adapter as ISocketClientAdapter;
                 if (sca != null)
                 {
                     sca.Close();
@@ -209,9 +209,9 @@ namespace CALRETEC.macX.Interfaces.POS
             if (disposing)
             {
                 //Free other state (managed objects).
-                if (_apdater != null)
+                if (_adapter != null)
                 {
-                    var sca = _apdater as ISocketClientAdapter;
+                    var sca = _adapter as ISocketClientAdapter;
                     if (sca != null)
                     {
                         sca.Dispose();
