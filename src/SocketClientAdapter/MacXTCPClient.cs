@@ -116,7 +116,7 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter
             using (StringWriter sw = new StringWriter())
             {
                 xser.Serialize(sw, data);
-                string s = (sw.ToString());
+                string s = sw.ToString();
                 Console.WriteLine(s);
                 return s;
             }
@@ -172,8 +172,7 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter
                 }
                 catch (SocketException e)
                 {
-                    // 10035 == WSAEWOULDBLOCK
-                    if (e.NativeErrorCode.Equals(10035))
+                    if (e.NativeErrorCode.Equals((int)SocketError.WouldBlock))
                         Console.WriteLine("Still Connected, but the Send would block");
                     else
                     {
@@ -181,7 +180,7 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter
                                           e.NativeErrorCode);
                     }
                     // A send that would block still counts as connected: the socket is open.
-                    return e.NativeErrorCode.Equals(10035);
+                    return e.NativeErrorCode.Equals((int)SocketError.WouldBlock);
                 }
                 finally
                 {

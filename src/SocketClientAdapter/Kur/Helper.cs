@@ -37,7 +37,7 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
 		    {
                 l.Sonderfunktion = 3;
                 l.SonderfunktionSpecified = true;
-		        l.ZusatzInfo = item.EventID.ToString();
+		        l.ZusatzInfo = item.EventID;
 		    }
 			return l;
 		}

@@ -96,13 +96,11 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
 
         private IdentMediaResult InternalCreate(IdentMediaParam parameter)
         {
-            IdentMediaResult result;
             string xmlToSend = GetCreateXmlMessage(parameter);
             string xmlAnswer = SendXmlMessage(xmlToSend);
             Antwort antwort = GetCreateIdentMediaAnswer(xmlAnswer);
 
-            result = GetCreateIdentMediaResult(antwort, parameter);
-            return result;
+            return GetCreateIdentMediaResult(antwort, parameter);
         }
 
         /// <summary>
@@ -171,7 +169,7 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
             DatentraegerinfoAbfragen abfrage = new DatentraegerinfoAbfragen();
             abfrage.Header = GetHeader(1);
             abfrage.Parameter = new DatentraegerinfoAbfragenParameter();
-            abfrage.Parameter.InfoTyp = (ulong)6;
+            abfrage.Parameter.InfoTyp = 6;
             abfrage.Parameter.InfoTypSpecified = true;
             // The cast to ulong turns a negative UserNo into a very large number.
             abfrage.Parameter.Nummer = (ulong)identMedium.UserNo;
@@ -327,7 +325,7 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
         private Kurgast GetKurgast(IdentMediaParam parameter)
         {
             Kurgast kurgast = new Kurgast();
-            if (!(null == parameter.IdentMedium))
+            if (parameter.IdentMedium != null)
                 kurgast.Chip = GetChip(parameter.IdentMedium);
             if (parameter.Customer != null)
             {
@@ -554,7 +552,7 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
                 abfrage.Parameter.Chip = GetChip(parameter.IdentMedium);
 
             if (!String.IsNullOrEmpty(parameter.EventId))
-                abfrage.Parameter.EventId = parameter.EventId.ToString();
+                abfrage.Parameter.EventId = parameter.EventId;
 
             abfrage.Parameter.NurNichtBestaetigt = parameter.OnlyNewOne;
             abfrage.Parameter.NurNichtBestaetigtSpecified = true;
