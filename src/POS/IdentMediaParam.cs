@@ -24,8 +24,8 @@ namespace CALRETEC.macX.Interfaces.POS
         public string Systemname { get; set; }
 
         /// <summary>
-        /// Create negates each item's Quantity in place before reversing, so after a failed print
-        /// these items hold negated quantities.
+        /// Create negates each item's Quantity in place to reverse after a failed print, and sets
+        /// it back once the reversal has run.
         /// </summary>
         public List<IdentMediaItemDescription> Items
         {
