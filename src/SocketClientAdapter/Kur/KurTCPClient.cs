@@ -58,23 +58,23 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter.Kur
                     parameter.Items.Add(idm);
                     idm.CreateIdentMediumPerItem = false;
 
-                    IdentMediaResult tmpCopy = InternalCreate(parameter);
+                    IdentMediaResult itemResult = InternalCreate(parameter);
 
                     // The booking number comes from the last request and the status from the
                     // first that failed, so a later success does not hide it; tickets are added
                     // up, and a medium that later items were booked onto is listed once.
                     if (null == imr)
-                        imr = tmpCopy;
+                        imr = itemResult;
                     else
                     {
-                        imr.BookingNo = tmpCopy.BookingNo;
-                        imr.IdentMedia.AddRange(tmpCopy.IdentMedia.Except(imr.IdentMedia));
+                        imr.BookingNo = itemResult.BookingNo;
+                        imr.IdentMedia.AddRange(itemResult.IdentMedia.Except(imr.IdentMedia));
                         if (imr.Status == 0)
                         {
-                            imr.Status = tmpCopy.Status;
-                            imr.StatusDescription = tmpCopy.StatusDescription;
+                            imr.Status = itemResult.Status;
+                            imr.StatusDescription = itemResult.StatusDescription;
                         }
-                        imr.TicketPrintingInformations.AddRange(tmpCopy.TicketPrintingInformations);
+                        imr.TicketPrintingInformations.AddRange(itemResult.TicketPrintingInformations);
                     }
 
                     // Once the first request has produced a medium, later items are booked onto
