@@ -237,7 +237,7 @@ namespace CALRETEC.macX.Interfaces.SocketClientAdapter
                         }
                         catch (Exception ex)
                         {
-                            System.Diagnostics.Trace.WriteLine(string.Format("{0};{1};{2}", DateTime.Now, ex.Message, ex.StackTrace));
+                            ExceptionHelper.HandleException(ex);
                         }
                     }
                 }
